@@ -40,6 +40,8 @@ namespace Melrovik.Client.AutoUpdater.UI
             try
             {
                 InitializeComponent();
+                // The handle is made here, so the updater threads started below log through Invoke.
+                this.CreateHandle();
                 // The window starts with the log collapsed.
                 ShowLog(false);
                 // The log sink is set before Start so that messages logged during startup reach
@@ -61,7 +63,7 @@ namespace Melrovik.Client.AutoUpdater.UI
                 AutoUpdaterManager.SuccessHandler += new AutoUpdaterSuccessDelegate(Success);
                 // A restart builds a fresh sync page and runs the updater again on this same
                 // window.
-                AutoUpdaterManager.RestartHandler += new Action(Start);
+                AutoUpdaterManager.RestartHandler += new System.Action(Start);
                 Start();
             }
             catch (Exception e)

@@ -1,5 +1,4 @@
 using System;
-using Melrovik.Client.AutoUpdater.Models.Upgrades;
 
 namespace Melrovik.Client.AutoUpdater.Core.Sync
 {

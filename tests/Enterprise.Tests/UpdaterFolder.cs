@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// A copy of the build in a temporary folder, the way the updater is installed beside the client.
+    /// Code run through Run executes in an AppDomain based there, so UpdaterContext.ApplicationPath is
+    /// that folder.
+    /// </summary>
+    public sealed class UpdaterFolder : IDisposable
+    {
+        public readonly string Root;
+        private AppDomain domain;
+
+        public UpdaterFolder()
+        {
+            Root = NewTempFolder();
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(file, Path.Combine(Root, Path.GetFileName(file)));
+            }
+            Directory.CreateDirectory(Path.Combine(Root, "fktoo", "log"));
+        }
+
+        public string this[string relative]
+        {
+            get { return Path.Combine(Root, relative); }
+        }
+
+        /// <summary>
+        /// Runs a static method in the folder's AppDomain; values are handed over with SetData/GetData.
+        /// </summary>
+        public void Run(CrossAppDomainDelegate action, params object[] keyValues)
+        {
+            if (domain == null)
+            {
+                domain = AppDomain.CreateDomain("UpdaterFolder", null, new AppDomainSetup { ApplicationBase = Root });
+            }
+            for (int i = 0; i < keyValues.Length; i += 2)
+            {
+                domain.SetData((string)keyValues[i], keyValues[i + 1]);
+            }
+            domain.DoCallBack(action);
+        }
+
+        public object GetData(string key)
+        {
+            return domain.GetData(key);
+        }
+
+        public void Dispose()
+        {
+            if (domain != null)
+            {
+                AppDomain.Unload(domain);
+            }
+            try
+            {
+                Directory.Delete(Root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        public static string NewTempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "enterprise-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
