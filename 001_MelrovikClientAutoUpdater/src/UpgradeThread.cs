@@ -55,6 +55,10 @@ namespace Melrovik.Client.AutoUpdater
                 Install();
                 AutoUpdaterManager.Success();
             }
+            catch (ThreadAbortException)
+            {
+                //不显示
+            }
             catch (Exception ex)
             {
                 AutoUpdaterManager.Fail(ex, "Download Failed!!!");

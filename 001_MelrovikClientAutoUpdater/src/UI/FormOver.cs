@@ -98,7 +98,7 @@ namespace Melrovik.Client.AutoUpdater.UI
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(178, 16);
             this.label1.TabIndex = 0;
-            this.label1.Text = "软件已是最新版本";
+            this.label1.Text = "软件升级完成";
             // 
             // lblTime
             // 
