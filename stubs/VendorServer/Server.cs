@@ -1,10 +1,12 @@
 // Stand-in for the vendor's servers: the listener and the dispatch to each role.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.Web;
 
 namespace VendorServer
 {
@@ -23,6 +25,8 @@ namespace VendorServer
 
         public string DataFolder { get; private set; }
 
+        public SignInRole SignIn { get; private set; }
+
         public string BaseUrl
         {
             get { return "http://127.0.0.1:" + Port + "/"; }
@@ -34,6 +38,8 @@ namespace VendorServer
             DataFolder = Path.GetFullPath(dataFolder);
             listener.Prefixes.Add(BaseUrl);
             roles.Add(new UpdateRole(this).Handle);
+            SignIn = new SignInRole(this);
+            roles.Add(SignIn.Handle);
         }
 
         public void Start()
@@ -113,6 +119,17 @@ namespace VendorServer
             context.Response.ContentType = contentType;
             context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);
+        }
+
+        /// <summary>
+        /// The posted form (application/x-www-form-urlencoded), UTF-8.
+        /// </summary>
+        public static NameValueCollection ReadForm(HttpListenerContext context)
+        {
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                return HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8);
+            }
         }
 
         public static void SendText(HttpListenerContext context, string contentType, string text)

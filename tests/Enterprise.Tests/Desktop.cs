@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -27,6 +28,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Every window whose text satisfies the test.
+        /// </summary>
+        public static List<long> FindWindows(Func<string, bool> text)
+        {
+            List<long> windows = new List<long>();
+            foreach (string id in Run("xdotool", "search --name .").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (text(Run("xdotool", "getwindowname " + id).TrimEnd('\n')))
+                {
+                    windows.Add(long.Parse(id));
+                }
+            }
+            return windows;
+        }
+
+        public static List<long> FindWindows(string text)
+        {
+            return FindWindows(name => name == text);
+        }
+
+        /// <summary>
         /// The first window whose text satisfies the test, waiting up to the given time; 0 when none.
         /// </summary>
         public static long FindWindow(Func<string, bool> text, int seconds = 15)
@@ -34,12 +56,10 @@ namespace Enterprise.Tests
             Stopwatch watch = Stopwatch.StartNew();
             do
             {
-                foreach (string id in Run("xdotool", "search --name .").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                List<long> windows = FindWindows(text);
+                if (windows.Count > 0)
                 {
-                    if (text(Run("xdotool", "getwindowname " + id).TrimEnd('\n')))
-                    {
-                        return long.Parse(id);
-                    }
+                    return windows[0];
                 }
                 Thread.Sleep(200);
             }

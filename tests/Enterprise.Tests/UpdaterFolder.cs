@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -14,6 +15,11 @@ namespace Enterprise.Tests
     {
         public readonly string Root;
         private AppDomain domain;
+
+        /// <summary>
+        /// The configuration file of the folder's AppDomain, e.g. HouseClient.exe.config; set before Run.
+        /// </summary>
+        public string ConfigurationFile;
 
         public UpdaterFolder()
         {
@@ -37,7 +43,7 @@ namespace Enterprise.Tests
         {
             if (domain == null)
             {
-                domain = AppDomain.CreateDomain("UpdaterFolder", null, new AppDomainSetup { ApplicationBase = Root });
+                domain = AppDomain.CreateDomain("UpdaterFolder", null, new AppDomainSetup { ApplicationBase = Root, ConfigurationFile = ConfigurationFile });
             }
             for (int i = 0; i < keyValues.Length; i += 2)
             {
@@ -80,6 +86,47 @@ namespace Enterprise.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
+        }
+    }
+
+    /// <summary>
+    /// A program of the build started in an UpdaterFolder against the stand-in server, which runs in the
+    /// test process on a free loopback port with its own data folder.
+    /// </summary>
+    public abstract class ProgramRun : IDisposable
+    {
+        public readonly UpdaterFolder App = new UpdaterFolder();
+        public readonly string Data = UpdaterFolder.NewTempFolder();
+        public readonly VendorServer.Server Server;
+        public Process Process;
+
+        protected ProgramRun()
+        {
+            Server = new VendorServer.Server(UpdaterFolder.FreePort(), Data);
+        }
+
+        /// <summary>
+        /// Starts the program under mono in the folder, as its user starts it.
+        /// </summary>
+        protected void StartProgram(string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", arguments);
+            info.WorkingDirectory = App.Root;
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process = Process.Start(info);
+        }
+
+        public void Dispose()
+        {
+            if (Process != null && !Process.HasExited)
+            {
+                Process.Kill();
+                Process.WaitForExit(5000);
+            }
+            Server.Stop();
+            App.Dispose();
+            Directory.Delete(Data, true);
         }
     }
 }

@@ -13,19 +13,13 @@ namespace Enterprise.Tests
     /// AutoUpdater.exe started as its user starts it: copied into a folder holding an older install,
     /// against the stand-in update server on a free loopback port.
     /// </summary>
-    public sealed class UpdaterRun : IDisposable
+    public sealed class UpdaterRun : ProgramRun
     {
         public const long Installed = 20260101000000;
         public const long Newer = 20261213120000;
 
-        public readonly UpdaterFolder App = new UpdaterFolder();
-        public readonly string Data = UpdaterFolder.NewTempFolder();
-        public readonly VendorServer.Server Server;
-        public Process Process;
-
         public UpdaterRun(long installedVersion = Installed)
         {
-            Server = new VendorServer.Server(UpdaterFolder.FreePort(), Data);
             Server.Start();
             File.WriteAllText(App["ClientVersionTemp.config"], "<?xml version=\"1.0\" encoding=\"utf-8\"?><LastVersionConfig MainProgramVersion=\"" + installedVersion + "\" UpdaterProgramVersion=\"0\" />");
             File.WriteAllText(App["client.txt"], "old client");
@@ -39,11 +33,7 @@ namespace Enterprise.Tests
             string args = string.Format("<StartupArgs UpdateUrl='{0}' ApplicationPath='{1}' ProcessID='{2}' ClientVersion='1' SrvDateTime='{3:yyyy-MM-dd HH:mm:ss}'{4} />",
                 updateUrl ?? Server.BaseUrl + "update/config", App["client.sh"], processId, DateTime.Now,
                 processName == null ? "" : " ProcessName='" + processName + "'");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "AutoUpdater.exe \"" + args + "\"");
-            info.WorkingDirectory = App.Root;
-            info.UseShellExecute = false;
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process = Process.Start(info);
+            StartProgram("AutoUpdater.exe \"" + args + "\"");
         }
 
         /// <summary>
@@ -66,18 +56,6 @@ namespace Enterprise.Tests
         public string InstalledVersion()
         {
             return File.ReadAllText(App["ClientVersionTemp.config"]);
-        }
-
-        public void Dispose()
-        {
-            if (Process != null && !Process.HasExited)
-            {
-                Process.Kill();
-                Process.WaitForExit(5000);
-            }
-            Server.Stop();
-            App.Dispose();
-            Directory.Delete(Data, true);
         }
     }
 

@@ -1,0 +1,10 @@
+namespace HouseClientHelper
+{
+    /// <summary>
+    /// 打印版式
+    /// </summary>
+    public enum PrintStyle
+    {
+        Default,
+    }
+}
