@@ -40,6 +40,11 @@ namespace VendorServer
             roles.Add(new UpdateRole(this).Handle);
             SignIn = new SignInRole(this);
             roles.Add(SignIn.Handle);
+            roles.Add(new CloudRole(this).Handle);
+            roles.Add(new CustomerRole(this).Handle);
+            roles.Add(new ImageFilterRole().Handle);
+            roles.Add(new TipRole(this).Handle);
+            roles.Add(new WeChatRole(this).Handle);
         }
 
         public void Start()
