@@ -73,6 +73,16 @@ namespace HouseCommon
         public bool IsWater;
 
         /// <summary>
+        /// 水印文字
+        /// </summary>
+        public string WaterText;
+
+        /// <summary>
+        /// 水印位置
+        /// </summary>
+        public WaterPosition WaterPosition = WaterPosition.右下;
+
+        /// <summary>
         /// 出租房源默认类型(房源类型序号)
         /// </summary>
         public int RentSearchType;
@@ -123,6 +133,14 @@ namespace HouseCommon
             IsCaptureImage = isCaptureImage;
             IsOverrideImage = isOverrideImage;
             IsAutoClearWater = isAutoClearWater;
+            Save();
+        }
+
+        public void UpdateWater(bool isWater, string waterText, WaterPosition waterPosition)
+        {
+            IsWater = isWater;
+            WaterText = waterText;
+            WaterPosition = waterPosition;
             Save();
         }
 
