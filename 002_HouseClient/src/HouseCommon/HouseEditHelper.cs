@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Drawing;
 using System.Threading;
 using Melrovik.Client.AutoUpdater;
 
@@ -12,6 +13,26 @@ namespace HouseCommon
     /// </summary>
     public class HouseEditHelper
     {
+        /// <summary>
+        /// 按旋转次数顺时针旋转图片，每次 90 度，4 次回到原样；旋转的是传入的图片本身
+        /// </summary>
+        public static Bitmap Rotate(Bitmap bitmap, int rotate)
+        {
+            switch (rotate % 4)
+            {
+                case 1:
+                    bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                    break;
+                case 2:
+                    bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                    break;
+                case 3:
+                    bitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                    break;
+            }
+            return bitmap;
+        }
+
         /// <summary>
         /// 把客户加入服务器上用户的客源库；在后台提交，回调在后台线程上得到结果和服务器拒绝时的原因
         /// </summary>
