@@ -8,7 +8,7 @@ using Melrovik.Client.AutoUpdater;
 namespace HouseCommon
 {
     /// <summary>
-    /// 本地房源库：用户目录下的 House.db，每条房源以 XML 保存
+    /// 本地房源库：用户目录下的 House.db，每条房源以 XML 保存，另存房源的跟进记录
     /// </summary>
     public class HouseDbHelper
     {
@@ -20,7 +20,8 @@ namespace HouseCommon
             {
                 string file = Path.Combine(CityManager.UserPath, "House.db");
                 SQLiteDB db = new SQLiteDB(string.Format("data source={0}", file));
-                db.ExecuteTrans(new List<string>() { "CREATE TABLE IF NOT EXISTS House (DbId INTEGER PRIMARY KEY AUTOINCREMENT, AreaName TEXT, Data TEXT)" });
+                db.ExecuteTrans(new List<string>() { "CREATE TABLE IF NOT EXISTS House (DbId INTEGER PRIMARY KEY AUTOINCREMENT, AreaName TEXT, Data TEXT)",
+                    "CREATE TABLE IF NOT EXISTS FollowUp (Id INTEGER PRIMARY KEY AUTOINCREMENT, DbId INTEGER, FollowTime DATETIME, UserName TEXT, Content TEXT)" });
                 return db;
             }
         }
@@ -88,5 +89,27 @@ namespace HouseCommon
             }
             return info;
         }
+
+        #region 房源跟进
+        /// <summary>
+        /// 房源的跟进记录，先记的在前
+        /// </summary>
+        public static List<HouseFollowUp> GetFollowUpList(int dbId)
+        {
+            List<HouseFollowUp> list = new List<HouseFollowUp>();
+            foreach (DataRow row in Db.ExecuteDataTable("SELECT FollowTime, UserName, Content FROM FollowUp WHERE DbId = @DbId ORDER BY Id", new SQLiteParameter("@DbId", dbId)).Rows)
+            {
+                list.Add(new HouseFollowUp { DbId = dbId, FollowTime = System.Convert.ToDateTime(row[0]), UserName = (string)row[1], Content = (string)row[2] });
+            }
+            return list;
+        }
+
+        public static void AddFollowUp(HouseFollowUp followUp)
+        {
+            Db.ExecuteDataTable("INSERT INTO FollowUp (DbId, FollowTime, UserName, Content) VALUES (@DbId, @FollowTime, @UserName, @Content)",
+                new SQLiteParameter("@DbId", followUp.DbId), new SQLiteParameter("@FollowTime", followUp.FollowTime),
+                new SQLiteParameter("@UserName", followUp.UserName), new SQLiteParameter("@Content", followUp.Content));
+        }
+        #endregion
     }
 }

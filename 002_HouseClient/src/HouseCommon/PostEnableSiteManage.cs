@@ -118,6 +118,18 @@ namespace HouseCommon
         public string TaxInfo;
         #endregion
 
+        #region 描述页眉页脚
+        /// <summary>
+        /// 描述的页眉
+        /// </summary>
+        public string TopContent;
+
+        /// <summary>
+        /// 描述的页脚
+        /// </summary>
+        public string BottomContent;
+        #endregion
+
         public void UpdateCaptureInfo(bool isCaptureImage, bool isOverrideImage, bool isAutoClearWater)
         {
             IsCaptureImage = isCaptureImage;
@@ -147,6 +159,19 @@ namespace HouseCommon
             XinTai = xinTai;
             PeiTao = peiTao;
             Fuwu = fuwu;
+            Save();
+        }
+
+        public void UpdateContentTemplate(bool isTop, string content)
+        {
+            if (isTop)
+            {
+                TopContent = content;
+            }
+            else
+            {
+                BottomContent = content;
+            }
             Save();
         }
 
