@@ -77,10 +77,12 @@ namespace Enterprise.Tests
                 Assert.NotEqual(0, Desktop.FindWindow("续费提醒"));
                 Assert.True(File.Exists(run.Marker()));
                 Desktop.Click(Desktop.FindWindow("OK"));
-                Assert.True(run.Process.WaitForExit(10000));
+                Assert.NotEqual(0, Desktop.FindWindow("输入/修改房源"));
+                run.Process.Kill();
 
                 run.Start();
-                Assert.True(run.Process.WaitForExit(15000));
+                Assert.NotEqual(0, Desktop.FindWindow("输入/修改房源"));
+                Assert.Equal(0, Desktop.FindWindow("续费提醒", 1));
             }
         }
 

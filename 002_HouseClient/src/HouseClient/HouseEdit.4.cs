@@ -6,22 +6,11 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
 using HouseCommon;
-using HouseCommon.Control;
-using HouseControlLibrary;
-using Openlab.Common;
+using HouseClient.UI.Controls;
 using System.Text.RegularExpressions;
-using Melrovik.Client.Utils;
-using Melrovik.Client.Utils.Export;
 using HouseClient.FormTemplate;
-using HouseCommon.Communication.StringCommunication;
-using HouseCommon.Log;
-using HouseCommon.AgencyService;
 using System.Security.Cryptography;
-using HouseClient.Common;
 using HouseClient.CouldAres;
-using HouseWebControl.WebBrowserl;
-using HouseClientHelper;
-using HouseClientHelper.Common;
 
 namespace HouseClient
 {

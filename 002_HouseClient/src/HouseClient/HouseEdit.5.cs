@@ -6,26 +6,9 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using HouseClient.FormTemplate;
-using HouseClientHelper;
-using HouseClientHelper.Common;
 using HouseClientHelper.Ui;
 using HouseCommon;
-using HouseCommon.Api;
-using HouseCommon.Controls;
-using HouseCommon.Form;
-using HouseCommon.Model.PostData;
-using HouseCommon.Model.Unit;
-using HouseCommon.XinFang;
-using HouseCommonClient.Upgrade;
-using HouseCommonClient.Utils;
-using HouseCommonLib.Common;
-using HouseCommonLib.Constant;
-using HouseCommonLib.Model;
-using HouseCommonLib.Utils;
-using HouseCommonLib.Utils.ImageHandle;
-using HouseCommonLib.Utils.Json;
-using HouseCommonLib.Utils.Tasks;
-using HouseResource;
+using HouseClient.UI.Controls;
 
 
 namespace HouseClient

@@ -6,14 +6,10 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows.Forms;
-using Melrovik.Client.Controls;
-using Melrovik.Client.Utils;
-using PostHelper;
 using System.Linq;
-using Ganji_58;
-using HouseResource;
-using Openlab.Utils;
 using System.Threading;
+using HouseClient.UI.Controls;
+using HouseCommon;
 
 namespace HouseClient
 {

@@ -1,24 +1,8 @@
-using Common.Enum;
-using Melrovik.Client.BizLogic;
-using Melrovik.Client.Helper;
-using Melrovik.Client.Utils;
-using HouseClient.Helper;
-using HouseClient.HouseCopyTemplet;
 using HouseClient.UI.Controls;
 using HouseCommon;
-using HouseCommon.Enums;
-using HouseCommon.UI;
-using HouseCommon.Methods;
-using HouseCommon.Helpers;
-using HouseCommon.Model;
-using HouseClient.Utils;
 using System.Drawing;
 using System.Windows.Forms;
-using WeChatImageHelper;
-using HouseCommon.DataAccess;
-using Melrovik.Client.Controls;
 using System.Threading;
-using QRCode;
 using System.Drawing.Imaging;
 
 namespace HouseClient

@@ -59,15 +59,15 @@ namespace HouseClient
         }
 
         /// <summary>
-        /// The editor's picture dialogs open in the folder named in dialog.txt, so the capture
-        /// folder is written there and the next picture pick starts beside the capture.
+        /// The capture folder becomes the editor's picture folder, so the next picture pick starts
+        /// beside the capture.
         /// </summary>
         private void SaveImage(Image image)
         {
             Directory.CreateDirectory(CaptureFolder);
             string file = Path.Combine(CaptureFolder, DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg");
             ImageDeal.SaveQuality(image, file, 90);
-            File.WriteAllText(Path.Combine(CityManager.UserPath, "dialog.txt"), CaptureFolder);
+            HouseEdit.OpenDialogPath = CaptureFolder;
             pbImage.Image = image;
             lbPath.Text = "已保存：" + file;
         }

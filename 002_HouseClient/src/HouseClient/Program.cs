@@ -9,7 +9,7 @@ namespace HouseClient
     static class Program
     {
         /// <summary>
-        /// 登录，提醒续费，然后按参数打开窗口：capture 为采集设置
+        /// 登录，提醒续费，然后按参数打开窗口：capture 为采集设置，房源编号为修改该房源，没有参数为新房源
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -32,6 +32,19 @@ namespace HouseClient
             if (args.Length > 0 && args[0] == "capture")
             {
                 Application.Run(new CaptureSetting());
+                return;
+            }
+
+            HouseEdit edit = new HouseEdit();
+            if (args.Length > 0)
+            {
+                edit.BindHouseData(HouseDbHelper.GetHouseData(int.Parse(args[0])));
+            }
+            Application.Run(edit);
+            // 网络存储时由编辑窗口自己保存
+            if (edit.IsSave && HouseGlobal.CurrentUser.SaveModel != HouseSaveMode.Net)
+            {
+                HouseDbHelper.SaveHouseData(edit.CurrentData);
             }
         }
     }

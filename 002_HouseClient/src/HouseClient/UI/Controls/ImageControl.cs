@@ -1,5 +1,4 @@
 // HouseEdit.4/5/6.cs name ImageControl without importing this namespace.
-global using HouseClient.UI.Controls;
 
 using System;
 using System.Drawing;
