@@ -185,6 +185,9 @@ namespace HouseClient
 
             if (File.Exists(data.QrCodeUploadPath))
                 pbHouseQr.ImageLocation = data.QrCodeUploadPath;
+            // mended: the stored video and QR stay chosen, else saving again writes the empty fields over them
+            videoPath = data.VideoPath;
+            qrCode = data.QrCodePath;
 
             cbResidence.Checked = data.IsResidence;
 

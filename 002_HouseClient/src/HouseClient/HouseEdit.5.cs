@@ -537,7 +537,8 @@ namespace HouseClient
 
         private void txtcommName_TextChanged(object sender, EventArgs e)
         {
-            if (Map_WebBrowser != null)
+            // mended: a browser without a loaded page (Mono has no engine) has no Document
+            if (Map_WebBrowser != null && Map_WebBrowser.Document != null)
             {
                 Map_WebBrowser.Document.InvokeScript("SetSearchValue", new object[] { txtcommName.Text });
             }

@@ -140,11 +140,13 @@ namespace HouseCommon
 
         public string VideoGuid { get; set; }
 
-        public string VideoUploadPath { get; set; }
+        // mended: the editor saves VideoPath and reads VideoUploadPath, so this reads the saved path
+        public string VideoUploadPath { get { return VideoPath; } }
 
         public string QrCodePath { get; set; }
 
-        public string QrCodeUploadPath { get; set; }
+        // mended: the editor saves QrCodePath and reads QrCodeUploadPath, so this reads the saved path
+        public string QrCodeUploadPath { get { return QrCodePath; } }
 
         public bool isMorePic;
 

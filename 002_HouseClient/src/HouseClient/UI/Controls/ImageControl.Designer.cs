@@ -28,7 +28,7 @@ namespace HouseClient.UI.Controls
             this.pbImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pbImage.Location = new System.Drawing.Point(0, 0);
             this.pbImage.Name = "pbImage";
-            this.pbImage.Size = new System.Drawing.Size(120, 90);
+            this.pbImage.Size = new System.Drawing.Size(96, 72);
             this.pbImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbImage.TabIndex = 0;
             this.pbImage.TabStop = false;
@@ -43,15 +43,15 @@ namespace HouseClient.UI.Controls
             "卫生间",
             "阳台",
             "外景"});
-            this.cbTitle.Location = new System.Drawing.Point(0, 94);
+            this.cbTitle.Location = new System.Drawing.Point(100, 0);
             this.cbTitle.Name = "cbTitle";
-            this.cbTitle.Size = new System.Drawing.Size(120, 23);
+            this.cbTitle.Size = new System.Drawing.Size(70, 23);
             this.cbTitle.TabIndex = 1;
             // 
             // lbRotate
             // 
             this.lbRotate.AutoSize = true;
-            this.lbRotate.Location = new System.Drawing.Point(0, 120);
+            this.lbRotate.Location = new System.Drawing.Point(100, 28);
             this.lbRotate.Name = "lbRotate";
             this.lbRotate.Size = new System.Drawing.Size(37, 15);
             this.lbRotate.TabIndex = 2;
@@ -62,7 +62,7 @@ namespace HouseClient.UI.Controls
             // lbDelete
             // 
             this.lbDelete.AutoSize = true;
-            this.lbDelete.Location = new System.Drawing.Point(42, 120);
+            this.lbDelete.Location = new System.Drawing.Point(100, 44);
             this.lbDelete.Name = "lbDelete";
             this.lbDelete.Size = new System.Drawing.Size(37, 15);
             this.lbDelete.TabIndex = 3;
@@ -74,7 +74,7 @@ namespace HouseClient.UI.Controls
             // 
             this.lbDefault.AutoSize = true;
             this.lbDefault.ForeColor = System.Drawing.Color.Red;
-            this.lbDefault.Location = new System.Drawing.Point(84, 120);
+            this.lbDefault.Location = new System.Drawing.Point(100, 60);
             this.lbDefault.Name = "lbDefault";
             this.lbDefault.Size = new System.Drawing.Size(37, 15);
             this.lbDefault.TabIndex = 4;
@@ -90,7 +90,7 @@ namespace HouseClient.UI.Controls
             this.Controls.Add(this.cbTitle);
             this.Controls.Add(this.pbImage);
             this.Name = "ImageControl";
-            this.Size = new System.Drawing.Size(120, 139);
+            this.Size = new System.Drawing.Size(170, 76);
             ((System.ComponentModel.ISupportInitialize)(this.pbImage)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

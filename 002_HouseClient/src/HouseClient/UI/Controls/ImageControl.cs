@@ -22,15 +22,9 @@ namespace HouseClient.UI.Controls
             InitializeComponent();
             this.Tag = houseImage;
             this.Edit = houseEdit;
-            if (!isShowTitle)
-            {
-                // 没有标题框时按钮上移到图片下方
-                cbTitle.Visible = false;
-                lbRotate.Top = cbTitle.Top;
-                lbDelete.Top = cbTitle.Top;
-                lbDefault.Top = cbTitle.Top;
-            }
-            this.CurHeight = lbRotate.Bottom + 4;
+            // 标题框和按钮排在图片右侧，整个控件放得进编辑器 100 高、带横向滚动条的图片面板
+            cbTitle.Visible = isShowTitle;
+            this.CurHeight = lbDefault.Bottom + 1;
             sp.Controls.Add(this);
         }
 
