@@ -99,7 +99,9 @@ namespace Enterprise.Tests
             Desktop.Run("xdotool", "type --delay 10 \"" + names.Replace("\"", "\\\"") + "\"");
             Desktop.Run("xdotool", "key Return");
             Assert.True(UpdaterTests.WaitFor(() => Application.OpenForms.Count == 1));
-            Editor.Ui(e => Application.DoEvents());
+            // Mono's file dialogs open next in the folder they closed in (kept in ~/.mono/mwf_config), and with a
+            // deleted one they cannot open a typed path: this test's folders go, so they are sent to the temp folder.
+            Editor.Ui(e => typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() }));
         }
 
         /// <summary>
@@ -171,6 +173,15 @@ namespace Enterprise.Tests
         private static void SaveAndWait()
         {
             Press("btnOK");
+            Assert.True(Editor.WaitClosed());
+        }
+
+        /// <summary>
+        /// Closes the editor without saving, so the test's domain unloads with no window open.
+        /// </summary>
+        private static void Cancel()
+        {
+            Press("btnCancel");
             Assert.True(Editor.WaitClosed());
         }
 
@@ -261,6 +272,7 @@ namespace Enterprise.Tests
             Pick("btnAreaPic", "\"a.jpg\" \"b.jpg\" \"c.jpg\" \"d.jpg\" \"e.jpg\" \"f.jpg\" \"g.jpg\" \"h.jpg\" \"i.jpg\"");
             groups += "|" + Editor.Ui(e => e._houseAreaImageList.Count) + " " + (Desktop.FindWindow("最多选择 8 张图片", 5) != 0);
             Put("groups", groups);
+            Cancel();
         }
 
         [Fact]
@@ -301,6 +313,7 @@ namespace Enterprise.Tests
             pictures += "|" + marked.StartsWith(Path.Combine(CityManager.CurrentPath, "temp")) + " " + Size(marked) + " "
                 + (Bright(marked, new Rectangle(0, 0, 300, 100)) && !Bright(marked, new Rectangle(900, 800, 433, 200)) && !Bright(marked + StringResource.ImageExtName, new Rectangle(0, 0, 300, 100)));
             Put("pictures", pictures);
+            Cancel();
         }
         #endregion
 
@@ -345,6 +358,7 @@ namespace Enterprise.Tests
             ClickAt(pictures.Controls[0]);
             Close(Application.OpenForms["WeChatPictureForm"]);
             Put("groups", Editor.Ui(e => e._houseImageList.Count + "|" + e._houseTypeImageList.Count + " " + (e._houseTypeImageList[0].ImageType == HouseImageEnum.HousePic) + " " + e._houseTypeImageList[0].LocalImage));
+            Cancel();
         }
 
         [Fact]
@@ -370,6 +384,7 @@ namespace Enterprise.Tests
             string file = Directory.GetFiles(folder)[0];
             Pick("btnHousePhoto", Path.GetFileName(file));
             Put("picked", Editor.Ui(e => e._houseImageList[0].LocalImage));
+            Cancel();
         }
         #endregion
 
