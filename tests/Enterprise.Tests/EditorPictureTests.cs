@@ -109,8 +109,8 @@ namespace Enterprise.Tests
         /// </summary>
         private static Form Dialog(string name)
         {
-            Assert.True(UpdaterTests.WaitFor(() => Application.OpenForms[name] != null));
-            Thread.Sleep(500);
+            Assert.True(UpdaterTests.WaitFor(() => Application.OpenForms[name] != null && Application.OpenForms[name].Visible));
+            Thread.Sleep(1000);
             return Application.OpenForms[name];
         }
 
