@@ -205,6 +205,7 @@ namespace Enterprise.Tests
                 Thread.Sleep(1000);
                 Desktop.Type(picture);
                 Desktop.Run("xdotool", "key Return");
+                Thread.Sleep(1500);
                 foreach (long browser in Desktop.FindWindows("系统浏览器"))
                 {
                     Desktop.Click(browser);

@@ -49,7 +49,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The first window whose text satisfies the test, waiting up to the given time; 0 when none.
+        /// The newest window whose text satisfies the test, waiting up to the given time; 0 when none.
         /// </summary>
         public static long FindWindow(Func<string, bool> text, int seconds = 15)
         {
@@ -59,7 +59,8 @@ namespace Enterprise.Tests
                 List<long> windows = FindWindows(text);
                 if (windows.Count > 0)
                 {
-                    return windows[0];
+                    // The newest window is last in stacking order.
+                    return windows[windows.Count - 1];
                 }
                 Thread.Sleep(200);
             }

@@ -52,6 +52,23 @@ namespace Enterprise.Tests
             domain.DoCallBack(action);
         }
 
+        /// <summary>
+        /// Closes the windows a test left open in the folder's AppDomain, so they do not stay on the display.
+        /// </summary>
+        private static void CloseForms()
+        {
+            foreach (System.Windows.Forms.Form form in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+            {
+                try
+                {
+                    form.Invoke((System.Windows.Forms.MethodInvoker)form.Dispose);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
         public object GetData(string key)
         {
             return domain.GetData(key);
@@ -61,6 +78,7 @@ namespace Enterprise.Tests
         {
             if (domain != null)
             {
+                domain.DoCallBack(CloseForms);
                 AppDomain.Unload(domain);
             }
             try
