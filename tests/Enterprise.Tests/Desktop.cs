@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -28,16 +29,24 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Every window whose text satisfies the test.
+        /// Lists every window as "id TAB text" in one shell, each text on one line.
+        /// </summary>
+        private const string ListWindows = "for w in $(xdotool search --name .); do printf '%s\\t' $w; xdotool getwindowname $w | tr '\\n' ' '; echo; done";
+
+        /// <summary>
+        /// Every window whose text (line breaks read as spaces) satisfies the test.
         /// </summary>
         public static List<long> FindWindows(Func<string, bool> text)
         {
+            string script = Path.Combine(Path.GetTempPath(), "enterprise-list-windows.sh");
+            File.WriteAllText(script, ListWindows);
             List<long> windows = new List<long>();
-            foreach (string id in Run("xdotool", "search --name .").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string line in Run("bash", script).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (text(Run("xdotool", "getwindowname " + id).TrimEnd('\n')))
+                int tab = line.IndexOf('\t');
+                if (tab > 0 && text(line.Substring(tab + 1).TrimEnd(' ')))
                 {
-                    windows.Add(long.Parse(id));
+                    windows.Add(long.Parse(line.Substring(0, tab)));
                 }
             }
             return windows;
