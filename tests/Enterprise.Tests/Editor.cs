@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using HouseClient;
@@ -38,11 +39,15 @@ namespace Enterprise.Tests
             ClientRun.SignIn();
             Directory.CreateDirectory(Path.Combine(CityManager.UserPath, "Log"));
             File.WriteAllText(Path.Combine(Path.Combine(CityManager.UserPath, "Log"), string.Format("shownr_{0:yyyy-MM-dd}.log", DateTime.Now)), "");
-            _ui = new Thread(() => typeof(HouseEdit).Assembly.EntryPoint.Invoke(null, new object[] { args }));
+            // Run as the domain's entry assembly: once System.Web is loaded (HttpUtility), Mono reads
+            // appSettings from the entry assembly's .config, not from the domain's ConfigurationFile.
+            _ui = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(HouseEdit).Assembly.Location, args));
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
             UpdaterTests.WaitFor(() => Form != null && Form.IsHandleCreated && Form.Visible);
-            Ui(e => Application.DoEvents());
+            // Mono raises Load only after the form turns visible; wait until it has run (Form.IsLoaded).
+            PropertyInfo loaded = typeof(Form).GetProperty("IsLoaded", BindingFlags.NonPublic | BindingFlags.Instance);
+            UpdaterTests.WaitFor(() => Ui(e => (bool)loaded.GetValue(e, null)));
         }
 
         /// <summary>
@@ -65,9 +70,26 @@ namespace Enterprise.Tests
             return (T)form.Invoke(func, form);
         }
 
+        /// <summary>
+        /// The control of that name on the editor. Walks the controls itself: Mono's Controls.Find
+        /// fails on a control whose Name is null, which the editor's community tip box uses as a flag.
+        /// </summary>
         public static T Find<T>(string name) where T : Control
         {
-            return (T)Form.Controls.Find(name, true)[0];
+            return (T)Find(Form, name);
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Control found = control.Name == name ? control : Find(control, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         /// <summary>

@@ -1012,7 +1012,7 @@ namespace HouseClient
                 VillaData vd = CurrentData.VillaData;
                 vd.BuildeType = cbVillaBuildingType.Text;
                 vd.RoomType = cbVillaStructure.Text;
-                CurrentData.HouseOri = cboHouseOri.Text;
+                CurrentData.HouseOri = cbVillaforward.Text; // mended: the villa page's 朝向 (BindHouseData fills cbVillaforward) was read from cboHouseOri
                 vd.GardenSize = txtVillaGarden.FloatValue;
 
                 // The basement size is kept only when the first basement option is selected;

@@ -255,6 +255,7 @@ namespace HouseClient
                 txtFloorHeight.Visible = false;
             }
 
+            tabControl1.SelectedIndex = 1; // mended: under Mono a page inserted at the selected index 0 stays hidden until another tab is picked
             tabControl1.SelectedIndex = 0;
             string tempText = null;
             if (tabControl1.SelectedTab == tabPage4)

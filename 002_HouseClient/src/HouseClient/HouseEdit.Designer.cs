@@ -617,6 +617,7 @@ namespace HouseClient
             this.txtBargainRate1.Size = new System.Drawing.Size(45, 21);
             this.txtBargainRate1.TabIndex = 2;
             this.txtBargainRate1.Text = "1";
+            this.txtBargainRate1.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // label82
             // 
@@ -643,6 +644,7 @@ namespace HouseClient
             this.txtBargainRate2.Size = new System.Drawing.Size(45, 21);
             this.txtBargainRate2.TabIndex = 5;
             this.txtBargainRate2.Text = "3";
+            this.txtBargainRate2.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // label84
             // 
@@ -671,6 +673,7 @@ namespace HouseClient
             this.txtSellCess.TabIndex = 8;
             this.txtSellCess.Text = "5.6";
             this.txtSellCess.Visible = false;
+            this.txtSellCess.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // txtSellCessUnit
             // 
@@ -711,6 +714,7 @@ namespace HouseClient
             this.txtUserCess.Size = new System.Drawing.Size(45, 21);
             this.txtUserCess.TabIndex = 12;
             this.txtUserCess.Text = "1";
+            this.txtUserCess.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // label86
             // 
@@ -738,6 +742,7 @@ namespace HouseClient
             this.txtDifPrice.Size = new System.Drawing.Size(60, 21);
             this.txtDifPrice.TabIndex = 15;
             this.txtDifPrice.Visible = false;
+            this.txtDifPrice.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // label87
             // 
@@ -1171,6 +1176,7 @@ namespace HouseClient
             this.txtbuildArea.Size = new System.Drawing.Size(88, 21);
             this.txtbuildArea.TabIndex = 30;
             this.txtbuildArea.TextChanged += new System.EventHandler(this.txtbuildArea_TextChanged);
+            this.txtbuildArea.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // label34
             // 
