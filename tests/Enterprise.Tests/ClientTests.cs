@@ -24,6 +24,7 @@ namespace Enterprise.Tests
   <User UserId='2' UserName='agent' Password='agent123' DisplayName='经纪人' MobileNO='13900000000' StoreName='二店' City='北京' RegisterTime='2026-12-01 09:00:00' SaveModel='Auto' ServerId='1' VipUserExpires='3' Et='m' En='1'>
     <Site Name='58'><Account UserName='agent58' Password='x' /></Site>
   </User>
+  <User UserId='3' UserName='net' Password='net123' DisplayName='网络用户' MobileNO='13700000000' StoreName='三店' City='上海' RegisterTime='2026-12-01 09:00:00' SaveModel='Net' HouseLimit='2' ServerId='1' VipUserExpires='3' Et='m' En='1' />
 </Users>";
 
         public ClientRun()

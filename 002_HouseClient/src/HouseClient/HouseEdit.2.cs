@@ -358,6 +358,9 @@ namespace HouseClient
             sm.Icon = this.Icon;
             sm.Initial(isPriaml);
             sm.ShowDialog();
+            // Mended: disposed once closed; under Mono a dialog left to the finalizer lays out its
+            // owner on the finalizer thread, which can crash the text drawing (libgdiplus).
+            sm.Dispose();
             RefersSchool();
         }
 
@@ -366,6 +369,7 @@ namespace HouseClient
             TemplateManager tm = new TemplateManager();
             tm.Icon = this.Icon;
             tm.ShowDialog();
+            tm.Dispose(); // Mended: disposed once closed, as sm above
             if (!string.IsNullOrEmpty(tm.TemplateContent))
             {
                 string mobile = HouseGlobal.CurrentUser.MobileNO;

@@ -31,6 +31,9 @@ namespace HouseClient
                     form.Text = "帮我写内容";
                     form.SelectHandler = SelectTemplateHandler;
                     form.ShowDialog();
+                    // Mended: disposed once closed; under Mono a dialog left to the finalizer lays out
+                    // its owner on the finalizer thread, which can crash the text drawing (libgdiplus).
+                    form.Dispose();
                 }
             }
             else

@@ -150,6 +150,9 @@ namespace HouseClient
                 else txt.Text = "正在获取信息";
                 f.Controls.Add(txt);
                 f.ShowDialog();
+                // Mended: disposed once closed; under Mono a dialog left to the finalizer lays out its
+                // owner on the finalizer thread, which can crash the text drawing (libgdiplus).
+                f.Dispose();
             }
             catch { }
         }
@@ -172,7 +175,9 @@ namespace HouseClient
                 }
                 else if (XiaoquTooltip_PictureBox0.Name != null)
                 {
-                    this.XiaoquTooltip_PictureBox0.Name = null;
+                    // Mended: was null. .NET reads a null Name back as empty, Mono keeps null, so the
+                    // timer's Name != null never let the lookup run (and Controls.Find failed).
+                    this.XiaoquTooltip_PictureBox0.Name = string.Empty;
                     XiaoquTooltip_PictureBox0.BackgroundImage = global::HouseClientHelper.Properties.Resources.help;
                 }
             }
@@ -251,8 +256,14 @@ namespace HouseClient
                 base.Controls.Add(XiaoquTooltip_PictureBox0);
                 XiaoquToolTip_Timer.Start();
                 // Both save buttons also persist the current tip to the file cache.
+                // Mended: the tip is stored before the save handler, which closes the form; under Mono a
+                // closed form's combo boxes read empty, so storing after it never wrote the cache.
+                this.button3.Click -= btnOK_Click;
+                this.btnOK.Click -= btnOK_Click;
                 this.button3.Click += TrySave_Click;
                 this.btnOK.Click += TrySave_Click;
+                this.button3.Click += btnOK_Click;
+                this.btnOK.Click += btnOK_Click;
             }
             catch { }
         }

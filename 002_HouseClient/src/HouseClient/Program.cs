@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
+using System.Threading;
 using System.Windows.Forms;
+using HouseClient.CouldAres;
 using HouseClientHelper.Ui;
 using HouseCommon;
 
@@ -38,7 +40,14 @@ namespace HouseClient
             HouseEdit edit = new HouseEdit();
             if (args.Length > 0)
             {
-                edit.BindHouseData(HouseDbHelper.GetHouseData(int.Parse(args[0])));
+                int id = int.Parse(args[0]);
+                HouseData data = null;
+                // 网络存储和自动模式的房源以服务器上的为准，服务器上没有时读本地
+                if (HouseGlobal.CurrentUser.SaveModel != HouseSaveMode.Mine)
+                {
+                    data = GetServerHouseData(id);
+                }
+                edit.BindHouseData(data ?? HouseDbHelper.GetHouseData(id));
             }
             Application.Run(edit);
             // 网络存储时由编辑窗口自己保存
@@ -46,6 +55,24 @@ namespace HouseClient
             {
                 HouseDbHelper.SaveHouseData(edit.CurrentData);
             }
+        }
+
+        /// <summary>
+        /// 服务器上的房源，没有时为 null；在线程池上读取，回调也在线程池上执行
+        /// </summary>
+        private static HouseData GetServerHouseData(int id)
+        {
+            HouseData data = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                ThreadPool.QueueUserWorkItem(state => CouldHelper.GetHouseData(id, d =>
+                {
+                    data = d;
+                    done.Set();
+                }));
+                done.WaitOne();
+            }
+            return data;
         }
     }
 }
