@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace Enterprise.Tests
 {
@@ -49,7 +50,26 @@ namespace Enterprise.Tests
             {
                 domain.SetData((string)keyValues[i], keyValues[i + 1]);
             }
-            domain.DoCallBack(action);
+            // On a fresh thread each time: after editor domains were unloaded, Mono now and then fails
+            // a new domain's first type load on a thread that ran earlier ones.
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    domain.DoCallBack(action);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw error;
+            }
         }
 
         /// <summary>
