@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 
 namespace Enterprise.Tests
 {
@@ -50,26 +49,7 @@ namespace Enterprise.Tests
             {
                 domain.SetData((string)keyValues[i], keyValues[i + 1]);
             }
-            // On a fresh thread each time: after editor domains were unloaded, Mono now and then fails
-            // a new domain's first type load on a thread that ran earlier ones.
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    domain.DoCallBack(action);
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-            });
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                throw error;
-            }
+            domain.DoCallBack(action);
         }
 
         /// <summary>
