@@ -237,11 +237,11 @@ namespace Enterprise.Tests
                 long main = Desktop.FindWindow("单多多软件更新.v3");
                 int collapsed = Desktop.Height(main);
                 Desktop.Click(Desktop.FindWindow("˅"));
-                Assert.True(Desktop.Height(main) > collapsed + 100);
+                Assert.True(UpdaterTests.WaitFor(() => Desktop.Height(main) > collapsed + 100, 5));
                 Desktop.Click(Desktop.FindWindow("复制"));
                 Assert.Contains("FormMain Start.", Desktop.Clipboard());
                 Desktop.Click(Desktop.FindWindow("˄"));
-                Assert.Equal(collapsed, Desktop.Height(main));
+                Assert.True(UpdaterTests.WaitFor(() => Desktop.Height(main) == collapsed, 5));
             }
         }
 
