@@ -485,7 +485,7 @@ namespace Melrovik.Client.AutoUpdater
                     }
                     catch (Exception ex)
                     {
-                        TraceManager.Error(ex, "Do error.");
+                        Fail(ex, "Do error.");
                     }
                     return;
                 }

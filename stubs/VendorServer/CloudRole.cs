@@ -1,12 +1,14 @@
 // Stand-in for the vendor's cloud listing storage (网络存储) and its recycle bin (回收站): keeps each user's
 // listings in the data folder, gives new ones their id, refuses new ones once the user's listing limit is
 // reached (deleted listings still count until the bin is emptied), lists and empties the deleted ones.
+using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Web.Script.Serialization;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace VendorServer
@@ -15,7 +17,7 @@ namespace VendorServer
     /// Data: houses/&lt;user&gt;.xml, &lt;Houses&gt;&lt;House Id Deleted="true|false"&gt;&lt;HouseData&gt;…the client's
     /// XML…&lt;/HouseData&gt;&lt;/House&gt;&lt;/Houses&gt;; the listing limit is the attribute HouseLimit of the user in
     /// users.xml (DefaultLimit when absent). Every request is a form with UserName and Password.
-    /// POST /house/save (Data = HouseData XML) answers {"Id": n}, n = 0 when the limit is reached;
+    /// POST /house/save (Data = HouseData XML) stores it with UpdateTime now and answers {"Id": n}, n = 0 when the limit is reached;
     /// POST /house/get (Id) answers the listing's XML, empty when there is none;
     /// POST /house/recycle answers the deleted listings as &lt;ArrayOfHouseData&gt;;
     /// POST /house/recycle/clear removes them and answers {"Count": n}.
@@ -82,6 +84,7 @@ namespace VendorServer
                             houses.Add(house);
                         }
                         data.SetElementValue("DbId", id);
+                        data.SetElementValue("UpdateTime", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local));
                         house.ReplaceNodes(data);
                         Save(houses, file);
                         SendJson(context, "Id", id);

@@ -19,13 +19,16 @@ namespace Enterprise.Tests
     /// </summary>
     public sealed class ClientRun : ProgramRun
     {
-        public const string Users = @"<Users>
-  <User UserId='1' UserName='demo' Password='demo123' DisplayName='演示用户' MobileNO='13800000000' StoreName='演示门店' City='上海' RegisterTime='2026-12-01 09:00:00' SaveModel='Mine' ServerId='1' VipUserExpires='3' Et='d' En='7' />
-  <User UserId='2' UserName='agent' Password='agent123' DisplayName='经纪人' MobileNO='13900000000' StoreName='二店' City='北京' RegisterTime='2026-12-01 09:00:00' SaveModel='Auto' ServerId='1' VipUserExpires='3' Et='m' En='1'>
+        /// <summary>
+        /// Registered twelve days ago: demo's seven-day trial is over, agent's and net's one-month trial runs.
+        /// </summary>
+        public static readonly string Users = string.Format(@"<Users>
+  <User UserId='1' UserName='demo' Password='demo123' DisplayName='演示用户' MobileNO='13800000000' StoreName='演示门店' City='上海' RegisterTime='{0:yyyy-MM-dd HH:mm:ss}' SaveModel='Mine' ServerId='1' VipUserExpires='3' Et='d' En='7' />
+  <User UserId='2' UserName='agent' Password='agent123' DisplayName='经纪人' MobileNO='13900000000' StoreName='二店' City='北京' RegisterTime='{0:yyyy-MM-dd HH:mm:ss}' SaveModel='Auto' ServerId='1' VipUserExpires='3' Et='m' En='1'>
     <Site Name='58'><Account UserName='agent58' Password='x' /></Site>
   </User>
-  <User UserId='3' UserName='net' Password='net123' DisplayName='网络用户' MobileNO='13700000000' StoreName='三店' City='上海' RegisterTime='2026-12-01 09:00:00' SaveModel='Net' HouseLimit='2' ServerId='1' VipUserExpires='3' Et='m' En='1' />
-</Users>";
+  <User UserId='3' UserName='net' Password='net123' DisplayName='网络用户' MobileNO='13700000000' StoreName='三店' City='上海' RegisterTime='{0:yyyy-MM-dd HH:mm:ss}' SaveModel='Net' HouseLimit='2' ServerId='1' VipUserExpires='3' Et='m' En='1' />
+</Users>", DateTime.Now.AddDays(-12));
 
         public ClientRun()
         {
@@ -84,6 +87,23 @@ namespace Enterprise.Tests
                 run.Start();
                 Assert.NotEqual(0, Desktop.FindWindow("输入/修改房源"));
                 Assert.Equal(0, Desktop.FindWindow("续费提醒", 1));
+            }
+        }
+
+        [Fact]
+        public void StartTellsOfAListingThatIsNotThereAndEnds()
+        {
+            using (ClientRun run = new ClientRun())
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(run.Marker()));
+                File.WriteAllText(run.Marker(), "");
+                foreach (string id in new[] { "99", "abc" })
+                {
+                    run.Start(id);
+                    Assert.NotEqual(0, Desktop.FindWindow("修改房源"));
+                    Desktop.Click(Desktop.FindWindow("OK"));
+                    Assert.True(run.Process.WaitForExit(10000));
+                }
             }
         }
 

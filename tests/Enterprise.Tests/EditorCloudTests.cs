@@ -350,7 +350,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AutoModeReloadsAListingWhoseLocalCopyHasAnotherTime()
+        public void AutoModeOpensTheNewerOfTheServerAndLocalCopies()
         {
             using (ClientRun run = new ClientRun())
             {
@@ -360,37 +360,32 @@ namespace Enterprise.Tests
                 run.App.Run(ReadAndClose);
                 Assert.Equal("True 服务器上的房源", run.App.GetData("data"));
 
-                run.App.Run(MatchLocalTime);
+                run.App.Run(SaveLocalCopy);
                 Start(run);
                 run.App.Run(ReadAndClose);
                 Assert.Equal("True 本地的房源", run.App.GetData("data"));
             }
         }
 
-        private static readonly DateTime ServerTime = new DateTime(2026, 12, 10, 9, 0, 0);
-
         /// <summary>
-        /// Listing 1 on the server and an older local copy of it.
+        /// Listing 1 stored locally, then a second later on the server.
         /// </summary>
         private static void StoreCopies()
         {
             ClientRun.SignIn();
-            HouseData data = new HouseData { AreaName = "三林苑", Title = "服务器上的房源", UpdateTime = ServerTime };
+            HouseDbHelper.SaveHouseData(new HouseData { AreaName = "三林苑", Title = "本地的房源" });
+            Thread.Sleep(1000);
+            HouseData data = new HouseData { AreaName = "三林苑", Title = "服务器上的房源" };
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
                 CouldHelper.SaveHouseData(data, (ok, answer) => done.Set());
                 done.WaitOne(10000);
             }
-            data.Title = "本地的房源";
-            data.UpdateTime = ServerTime.AddDays(-1);
-            HouseDbHelper.SaveHouseData(data);
         }
 
-        private static void MatchLocalTime()
+        private static void SaveLocalCopy()
         {
-            HouseData data = HouseDbHelper.GetHouseData(1);
-            data.UpdateTime = ServerTime;
-            HouseDbHelper.SaveHouseData(data);
+            HouseDbHelper.SaveHouseData(HouseDbHelper.GetHouseData(1));
         }
 
         /// <summary>
@@ -451,6 +446,8 @@ namespace Enterprise.Tests
                     Assert.Equal("近地铁6号线|True", run.App.GetData("shown"));
                     string[] cache = Directory.GetFiles(Path.Combine(run.App.Root, "fktoo", "EbHouseInput"), "*.txt");
                     Assert.Equal("三林苑|浦东|三林:近地铁6号线\r\n", WebUtility.UrlDecode(File.ReadAllText(cache[0])));
+                    // Named year first, as the seven-day cleanup reads it, under the users' Chinese locale.
+                    Assert.Equal(DateTime.Now.ToString("yyyy-M-d") + ".txt", Path.GetFileName(cache[0]));
                 }
                 finally
                 {

@@ -206,6 +206,7 @@ namespace Enterprise.Tests
                 ui.Start();
                 string folder = Path.Combine(run.UserPath(), "Capture");
                 Desktop.Click(Desktop.FindWindow("全屏截图"));
+                Assert.NotEqual(0, Desktop.FindWindow(text => text.StartsWith("已保存：")));
                 Desktop.Click(Desktop.FindWindow("区域截图"));
                 Assert.NotEqual(0, Desktop.FindWindow("拖动鼠标选择截图区域"));
                 Desktop.Run("xdotool", "mousemove 100 100 mousedown 1 mousemove 200 150 mousemove 300 250 mouseup 1");

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
@@ -145,32 +144,9 @@ namespace Enterprise.Tests
         #endregion
 
         #region helpers run from the tests
-        /// <summary>
-        /// Runs a step in the client's domain on a new thread. Mono keeps a per-thread list of the
-        /// classes it is setting up; on the one test thread, an entry left behind while earlier
-        /// editor domains were unloaded at times made a later domain's first class fail to load
-        /// ("Recursive type definition detected").
-        /// </summary>
         private static void Run(ClientRun run, CrossAppDomainDelegate step, params object[] keyValues)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    run.App.Run(step, keyValues);
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-            });
-            thread.Start();
-            thread.Join();
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
+            run.App.Run(step, keyValues);
         }
 
         private static void Start(ClientRun run, params string[] args)
@@ -294,9 +270,13 @@ namespace Enterprise.Tests
                 string before = StoredXml(run, 1);
 
                 SaveListing(run, "txtProName=三林苑满五唯一三房", "1");
-                Assert.Equal(before.Replace("三林苑南北通透三房", "三林苑满五唯一三房").Replace("<HouseId>0</HouseId>", "<HouseId>1</HouseId>"), StoredXml(run, 1));
+                string after = StoredXml(run, 1);
+                Assert.True(DateTime.Parse(UpdateTime.Match(after).Groups[1].Value) > DateTime.Parse(UpdateTime.Match(before).Groups[1].Value));
+                Assert.Equal(UpdateTime.Replace(before.Replace("三林苑南北通透三房", "三林苑满五唯一三房").Replace("<HouseId>0</HouseId>", "<HouseId>1</HouseId>"), ""), UpdateTime.Replace(after, ""));
             }
         }
+
+        private static readonly Regex UpdateTime = new Regex("<UpdateTime>(.*)</UpdateTime>");
         #endregion
 
         #region C4 property types, sell/rent and tags
@@ -442,13 +422,13 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A run whose start signs in as "late", registered in January 2026 with a one-month trial.
+        /// A run whose start signs in as "late", registered two months ago with a one-month trial.
         /// </summary>
         private static ClientRun LateUser(string saveModel)
         {
             ClientRun run = new ClientRun();
             File.WriteAllText(Path.Combine(run.Data, "users.xml"), ClientRun.Users.Replace("</Users>", "<User UserId='3' UserName='late' Password='late123' DisplayName='老用户' MobileNO='13600000000' " +
-                "StoreName='三店' City='上海' RegisterTime='2026-01-01 09:00:00' SaveModel='" + saveModel + "' ServerId='1' VipUserExpires='3' Et='m' En='1' /></Users>"));
+                "StoreName='三店' City='上海' RegisterTime='" + DateTime.Now.AddMonths(-2).ToString("yyyy-MM-dd HH:mm:ss") + "' SaveModel='" + saveModel + "' ServerId='1' VipUserExpires='3' Et='m' En='1' /></Users>"));
             XmlDocument config = new XmlDocument();
             config.Load(run.App["HouseClient.exe.config"]);
             ((XmlElement)config.SelectSingleNode("//add[@key='UserName']")).SetAttribute("value", "late");

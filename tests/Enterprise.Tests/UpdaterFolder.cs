@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 
 namespace Enterprise.Tests
 {
@@ -15,6 +18,9 @@ namespace Enterprise.Tests
     {
         public readonly string Root;
         private AppDomain domain;
+        private readonly Thread owner = Thread.CurrentThread;
+        private Thread steps;
+        private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
         /// <summary>
         /// The configuration file of the folder's AppDomain, e.g. HouseClient.exe.config; set before Run.
@@ -38,6 +44,11 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Runs a static method in the folder's AppDomain; values are handed over with SetData/GetData.
+        /// Called from the test's thread, it runs on the folder's own thread, which ends with the folder:
+        /// a thread that loses a race with another (the editor's UI thread, say) to set up a class keeps
+        /// it on Mono's per-thread list of classes being set up; once the domain is unloaded, a later
+        /// domain's class can take the same address, and loading it on that thread then fails
+        /// ("Recursive type definition detected"). xunit runs every test on one thread.
         /// </summary>
         public void Run(CrossAppDomainDelegate action, params object[] keyValues)
         {
@@ -49,7 +60,43 @@ namespace Enterprise.Tests
             {
                 domain.SetData((string)keyValues[i], keyValues[i + 1]);
             }
-            domain.DoCallBack(action);
+            if (Thread.CurrentThread != owner)
+            {
+                domain.DoCallBack(action);
+                return;
+            }
+            if (steps == null)
+            {
+                steps = new Thread(() =>
+                {
+                    foreach (Action step in queue.GetConsumingEnumerable())
+                    {
+                        step();
+                    }
+                });
+                steps.Start();
+            }
+            Exception error = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                queue.Add(() =>
+                {
+                    try
+                    {
+                        domain.DoCallBack(action);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    done.Set();
+                });
+                done.WaitOne();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
         }
 
         /// <summary>
@@ -78,7 +125,12 @@ namespace Enterprise.Tests
         {
             if (domain != null)
             {
-                domain.DoCallBack(CloseForms);
+                Run(CloseForms);
+                if (steps != null)
+                {
+                    queue.CompleteAdding();
+                    steps.Join();
+                }
                 AppDomain.Unload(domain);
             }
             try

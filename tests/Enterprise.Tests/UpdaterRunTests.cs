@@ -174,6 +174,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UnreachableUpdateServerEndsOnTheErrorPageWhoseCloseStartsTheClient()
+        {
+            using (UpdaterRun run = new UpdaterRun())
+            {
+                run.Start(UpdaterRun.EndedProcessId(), null, "http://127.0.0.1:" + UpdaterFolder.FreePort() + "/update/config");
+                Assert.NotEqual(0, Desktop.FindWindow("软件升级失败", 20));
+                Assert.Contains("Do error.", run.Log());
+                Desktop.Click(Desktop.FindWindow("关闭"));
+                Assert.True(run.Process.WaitForExit(10000));
+                Assert.True(UpdaterTests.WaitFor(() => File.Exists(run.App["started.txt"])));
+            }
+        }
+
+        [Fact]
         public void PackageThatCannotBeUnpackedEndsOnTheErrorPage()
         {
             using (UpdaterRun run = new UpdaterRun())

@@ -40,14 +40,24 @@ namespace HouseClient
             HouseEdit edit = new HouseEdit();
             if (args.Length > 0)
             {
-                int id = int.Parse(args[0]);
+                int id;
                 HouseData data = null;
-                // 网络存储和自动模式的房源以服务器上的为准，服务器上没有时读本地
-                if (HouseGlobal.CurrentUser.SaveModel != HouseSaveMode.Mine)
+                // 网络存储和自动模式的房源以服务器上的为准，服务器上没有时读本地；自动模式下本地的较新时读本地
+                if (int.TryParse(args[0], out id) && HouseGlobal.CurrentUser.SaveModel != HouseSaveMode.Mine)
                 {
                     data = GetServerHouseData(id);
                 }
-                edit.BindHouseData(data ?? HouseDbHelper.GetHouseData(id));
+                HouseData local = HouseDbHelper.GetHouseData(id);
+                if (data == null || (HouseGlobal.CurrentUser.SaveModel == HouseSaveMode.Auto && local != null && local.UpdateTime > data.UpdateTime))
+                {
+                    data = local;
+                }
+                if (data == null)
+                {
+                    MessageBox.Show(string.Format("房源 {0} 不存在。", args[0]), "修改房源");
+                    return;
+                }
+                edit.BindHouseData(data);
             }
             Application.Run(edit);
             // 网络存储时由编辑窗口自己保存

@@ -27,11 +27,12 @@ namespace HouseCommon
         }
 
         /// <summary>
-        /// 保存房源；新房源得到 DbId
+        /// 保存房源，记下更新时间；新房源得到 DbId
         /// </summary>
         public static void SaveHouseData(HouseData data)
         {
             SQLiteDB db = Db;
+            data.UpdateTime = System.DateTime.Now;
             if (data.DbId <= 0)
             {
                 DataTable table = db.ExecuteDataTable("INSERT INTO House (AreaName, Data) VALUES (@AreaName, ''); SELECT last_insert_rowid()", new SQLiteParameter("@AreaName", data.AreaName));
