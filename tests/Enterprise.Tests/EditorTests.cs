@@ -144,30 +144,25 @@ namespace Enterprise.Tests
         #endregion
 
         #region helpers run from the tests
-        private static void Run(ClientRun run, CrossAppDomainDelegate step, params object[] keyValues)
-        {
-            run.App.Run(step, keyValues);
-        }
-
         private static void Start(ClientRun run, params string[] args)
         {
-            Run(run, Editor.Start, "args", args);
+            run.App.Run(Editor.Start, "args", args);
         }
 
         private static void Set(ClientRun run, string fields)
         {
-            Run(run, Set, "fields", fields);
+            run.App.Run(Set, "fields", fields);
         }
 
         private static string Read(ClientRun run, string fields)
         {
-            Run(run, Read, "fields", fields);
+            run.App.Run(Read, "fields", fields);
             return (string)run.App.GetData("read");
         }
 
         private static void Click(ClientRun run, string button)
         {
-            Run(run, Click, "button", button);
+            run.App.Run(Click, "button", button);
         }
 
         /// <summary>
@@ -175,7 +170,7 @@ namespace Enterprise.Tests
         /// </summary>
         private static void Close(ClientRun run, string button = "btnCancel")
         {
-            Run(run, ClickAndWait, "button", button);
+            run.App.Run(ClickAndWait, "button", button);
             Assert.True((bool)run.App.GetData("closed"));
         }
 
@@ -191,7 +186,7 @@ namespace Enterprise.Tests
 
         private static string StoredXml(ClientRun run, int id)
         {
-            Run(run, Stored, "id", id);
+            run.App.Run(Stored, "id", id);
             return (string)run.App.GetData("stored");
         }
 
@@ -332,10 +327,10 @@ namespace Enterprise.Tests
 
                 foreach (string box in new[] { "checkBox15", "checkBox16", "checkBox17" })
                 {
-                    Run(run, ClickBox, "box", box);
+                    run.App.Run(ClickBox, "box", box);
                 }
                 Assert.Equal("txtTs1=近地铁;txtTs2=学区房;txtTs3=南北通透;txtTs4=", Read(run, tags));
-                Run(run, ClickBox, "box", "checkBox16");
+                run.App.Run(ClickBox, "box", "checkBox16");
                 Assert.Equal("txtTs1=近地铁;txtTs2=南北通透;txtTs3=;txtTs4=", Read(run, tags));
                 Close(run);
             }
@@ -356,11 +351,11 @@ namespace Enterprise.Tests
             using (ClientRun run = new ClientRun())
             {
                 Start(run);
-                Run(run, ClickLink, "link", "llFeeCount");
+                run.App.Run(ClickLink, "link", "llFeeCount");
                 for (int i = 0; i < steps.Length; i += 2)
                 {
                     Set(run, steps[i]);
-                    Run(run, Fee);
+                    run.App.Run(Fee);
                     Assert.Equal(steps[i + 1], run.App.GetData("fee"));
                 }
 
@@ -387,7 +382,7 @@ namespace Enterprise.Tests
                 Assert.Equal("btnEditMode=纯文本模式;htmlEditor1=<br>南北通透<br>近地铁", Read(run, "btnEditMode;htmlEditor1"));
 
                 const string defaults = "txtYezhuxintai=诚心出售;txtXiaoqupeitao=近商场;txtFuwujieshao=全程陪同";
-                Run(run, ShowTab, "tab", "tabPage10");
+                run.App.Run(ShowTab, "tab", "tabPage10");
                 Set(run, defaults);
                 Click(run, "btnSetYezhu");
                 Assert.NotEqual(0, Desktop.FindWindow("设置成功", 5));
@@ -407,13 +402,13 @@ namespace Enterprise.Tests
         {
             using (ClientRun run = LateUser("Auto"))
             {
-                Run(run, Editor.Start, "args", new string[0], "user", "late", "password", "late123");
+                run.App.Run(Editor.Start, "args", new string[0], "user", "late", "password", "late123");
                 Assert.Equal("btnOK.Enabled=False;button3.Enabled=False;lbExpire1.Visible=True;lbExpire2.Visible=True", Read(run, "btnOK.Enabled;button3.Enabled;lbExpire1.Visible;lbExpire2.Visible"));
                 Close(run);
             }
             using (ClientRun run = LateUser("Mine"))
             {
-                Run(run, Editor.Start, "args", new string[0], "user", "late", "password", "late123");
+                run.App.Run(Editor.Start, "args", new string[0], "user", "late", "password", "late123");
                 Assert.Equal("btnOK.Enabled=True;button3.Enabled=True;lbExpire1.Visible=False;lbExpire2.Visible=False", Read(run, "btnOK.Enabled;button3.Enabled;lbExpire1.Visible;lbExpire2.Visible"));
                 Set(run, Complete);
                 Close(run, "btnOK");
