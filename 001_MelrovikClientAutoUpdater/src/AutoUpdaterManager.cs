@@ -431,7 +431,11 @@ namespace Melrovik.Client.AutoUpdater
             _UpgradeThread.Stop();
             try
             {
-                _Thread.Abort();
+                // ReStart runs on _Thread itself, which then ends by returning.
+                if (_Thread != Thread.CurrentThread)
+                {
+                    _Thread.Abort();
+                }
             }
             catch
             {
@@ -492,6 +496,7 @@ namespace Melrovik.Client.AutoUpdater
                 if (_UpgradeSyncThread.IsErrorExit)
                 {
                     ReStart();
+                    return;
                 }
                 Thread.Sleep(200);
             }

@@ -257,10 +257,13 @@ namespace Melrovik.Client.AutoUpdater
             foreach (string url in urlList)
             {
                 last = null;
-                try { Download(url, destFolder); }
+                try { Download1(url, destFolder); }
                 catch (Exception ex) { last = ex; }
                 if (last == null)
+                {
+                    OnDownloadComplete();
                     break;
+                }
             }
             if (last != null)
                 throw last;

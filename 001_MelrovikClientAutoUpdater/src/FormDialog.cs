@@ -106,7 +106,7 @@ namespace Melrovik.Client.AutoUpdater
             // 
             // FormDialog
             // 
-            this.AcceptButton = this.btnForceClose;
+            this.AcceptButton = this.btnTry;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnTry;

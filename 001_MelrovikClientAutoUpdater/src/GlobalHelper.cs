@@ -65,13 +65,14 @@ namespace Melrovik.Client.AutoUpdater
                 {
                     throw new ApplicationException();
                 }
-                gzFS = new FileStream(destinationFile, FileMode.OpenOrCreate, FileAccess.Write);
+                gzFS = new FileStream(destinationFile, FileMode.Create, FileAccess.Write);
                 gzStream = new System.IO.Compression.GZipStream(gzFS, System.IO.Compression.CompressionMode.Compress, true);
                 gzStream.Write(gzByte, 0, gzByte.Length);
             }
             catch (Exception ex)
             {
                 TraceManager.Error(ex.ToString());
+                throw;
             }
             finally
             {
@@ -117,6 +118,7 @@ namespace Melrovik.Client.AutoUpdater
             catch (Exception ex)
             {
                 TraceManager.Error(ex.ToString());
+                throw;
             }
             finally
             {
@@ -518,7 +520,7 @@ namespace Melrovik.Client.AutoUpdater
         public static bool IsSameDirectory(string appFullName, string applicationPath)
         {
             string appFullPath = Path.GetDirectoryName(appFullName);
-            return (string.Compare(appFullPath, UpdaterContext.Instance.ApplicationPath, true) == 0);
+            return (string.Compare(appFullPath, applicationPath, true) == 0);
         }
     }
    

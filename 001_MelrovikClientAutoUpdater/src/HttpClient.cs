@@ -112,8 +112,7 @@ namespace Melrovik.Client.AutoUpdater
         }
 
         /// <summary>
-        /// Failures are logged and swallowed: callers receive null instead of an exception and must
-        /// check for it.
+        /// Failures are logged and passed on to the caller.
         /// </summary>
         protected override WebResponse GetWebResponse(WebRequest request)
         {
@@ -125,10 +124,12 @@ namespace Melrovik.Client.AutoUpdater
             catch (WebException exception)
             {
                 TraceManager.Error(exception, "HttpClient.GetWebResponse");
+                throw;
             }
             catch (Exception exception2)
             {
                 TraceManager.Error(exception2, "HttpClient.GetWebResponse");
+                throw;
             }
             this._webResponse = response;
             return response;

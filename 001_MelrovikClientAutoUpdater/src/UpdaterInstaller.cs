@@ -128,10 +128,11 @@ namespace Melrovik.Client.AutoUpdater
                     }
                     if (File.Exists(fileName))
                     {
-                        if (Directory.Exists(Path.GetDirectoryName(bakfileName)))
+                        if (!Directory.Exists(Path.GetDirectoryName(bakfileName)))
                         {
-                            File.Copy(fileName, bakfileName, true);
+                            Directory.CreateDirectory(Path.GetDirectoryName(bakfileName));
                         }
+                        File.Copy(fileName, bakfileName, true);
                         File.Delete(fileName);
                     }
                 }
@@ -239,7 +240,7 @@ namespace Melrovik.Client.AutoUpdater
                     }
                 }
             }
-            strInfColumns = strInfColumns.Substring(0, strInfColumns.Length - 1);
+            strInfColumns = strInfColumns.TrimEnd(',');
             var oldColumns = strInfColumns;
             var newColumns = strInfColumns;
             if (!string.IsNullOrEmpty(columnsMapStr))
@@ -266,7 +267,10 @@ namespace Melrovik.Client.AutoUpdater
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat("ALTER TABLE [{0}] RENAME TO [{1}];\r\n", tabName, tabName_old);
             sb.AppendFormat("{0};\r\n", newSql);
-            sb.AppendFormat("INSERT INTO [{0}]({1}) SELECT {2} FROM [{3}];\r\n", tabName, oldColumns, newColumns, tabName_old);
+            if (oldColumns.Length > 0)
+            {
+                sb.AppendFormat("INSERT INTO [{0}]({1}) SELECT {2} FROM [{3}];\r\n", tabName, oldColumns.TrimStart(','), newColumns.TrimStart(','), tabName_old);
+            }
             sb.AppendFormat("DROP table [{0}];\r\n", tabName_old);
             return sb.ToString();
         }
@@ -286,7 +290,7 @@ namespace Melrovik.Client.AutoUpdater
         /// </summary>
         public static List<string> GetColumns(string dbStr, string tableName)
         {
-            string sql2 = "select * from systemsetting where 1=2";
+            string sql2 = string.Format("select * from [{0}] where 1=2", tableName);
             DataTable tab = new SQLiteDB(dbStr).ExecuteDataTable(sql2);
             List<string> lstColumn = new List<string>();
             foreach (DataColumn col in tab.Columns)

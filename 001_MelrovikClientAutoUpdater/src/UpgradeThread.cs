@@ -19,7 +19,7 @@ namespace Melrovik.Client.AutoUpdater
         {
             try
             {
-                if (_Thread != null)
+                if (_Thread != null && _Thread != Thread.CurrentThread)
                 {
                     _Thread.Abort();
                 }

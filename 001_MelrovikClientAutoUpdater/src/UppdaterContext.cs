@@ -81,8 +81,7 @@ namespace Melrovik.Client.AutoUpdater
                                 if (reader.GetAttribute("SrvDateTime") != null)
                                 {
                                     DateTime dt = DateTime.Now;
-                                    DateTime.TryParse(reader.GetAttribute("SrvDateTime"), out dt);
-                                    GlobalHelper.DateTime = dt;
+                                    GlobalHelper.DateTime = DateTime.TryParse(reader.GetAttribute("SrvDateTime"), out dt) ? dt : DateTime.Now;
                                 }
                             }
                             catch

@@ -180,7 +180,8 @@ namespace Enterprise.Tests
             {
                 run.Start(UpdaterRun.EndedProcessId(), null, "http://127.0.0.1:" + UpdaterFolder.FreePort() + "/update/config");
                 Assert.NotEqual(0, Desktop.FindWindow("软件升级失败", 20));
-                Assert.Contains("Do error.", run.Log());
+                // The failure carries the connection's own error, as the page shows it.
+                Assert.Contains("Do error.\r\nException: System.Net.WebException: Error: ConnectFailure", run.Log());
                 Desktop.Click(Desktop.FindWindow("关闭"));
                 Assert.True(run.Process.WaitForExit(10000));
                 Assert.True(UpdaterTests.WaitFor(() => File.Exists(run.App["started.txt"])));
@@ -239,6 +240,20 @@ namespace Enterprise.Tests
                 run.Start(UpdaterRun.EndedProcessId());
                 Assert.True(run.Process.WaitForExit(30000));
                 AssertInstalled(run);
+            }
+        }
+
+        [Fact]
+        public void UnreadableSyncFileRestartsTheUpdaterUntilItEndsOnTheErrorPage()
+        {
+            using (UpdaterRun run = new UpdaterRun())
+            {
+                UpdaterTests.WriteUpdate(run.Data, UpdaterRun.Newer, Package);
+                File.WriteAllText(run.App["upgradesync.out"], "not a record\n");
+                run.Start(UpdaterRun.EndedProcessId());
+                Assert.NotEqual(0, Desktop.FindWindow("软件升级失败", 60));
+                Assert.Contains("restart:5", run.Log());
+                Assert.Contains("over restart times.", run.Log());
             }
         }
 

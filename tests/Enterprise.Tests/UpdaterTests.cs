@@ -124,6 +124,7 @@ namespace Enterprise.Tests
                 Assert.Equal("new client", File.ReadAllText(app["client.txt"]));
                 Assert.Equal("added", File.ReadAllText(Path.Combine(app.Root, "plugins", "new.txt")));
                 Assert.False(File.Exists(app["old.txt"]));
+                Assert.Equal("to delete", File.ReadAllText(Path.Combine(app.Root, "TempDownload", "AutoUpdaterBak", "old.txt")));
                 Assert.Equal("old client", File.ReadAllText(Path.Combine(app.Root, "TempDownload", "AutoUpdaterBak", "client.txt")));
             }
             server.Stop();
@@ -134,12 +135,44 @@ namespace Enterprise.Tests
         {
             UpdaterContext.Instance.LoadArgs((string)AppDomain.CurrentDomain.GetData("args"));
             UpdaterContext.Instance.CheckUpdateConfig();
-            using (HttpClient client = new HttpClient())
-            {
-                client.DownloadFile(UpdaterContext.Instance.Config.InstallFileServerUrl, UpdaterContext.Instance.InstallFileClientFullName);
-            }
+            // The first address has no package, so the download goes on to the second.
+            new FileDownloader().Download(new List<string> { UpdaterContext.Instance.Args.UpdateUrl + "/missing", UpdaterContext.Instance.Config.InstallFileServerUrl }, UpdaterContext.Instance.DownloadDirectory);
             UpdaterInstaller.Instance.UnZipFolder();
             UpdaterInstaller.Instance.CopyFolder();
+        }
+        #endregion
+
+        #region table merge and gzip
+        [Fact]
+        public void MargeTableCarriesTheListedColumnsOfTheNamedTableOver()
+        {
+            string folder = UpdaterFolder.NewTempFolder();
+            string connection = "data source=" + Path.Combine(folder, "House.db");
+            SQLiteDB db = new SQLiteDB(connection);
+            db.ExecuteTrans(new List<string> { "CREATE TABLE House(Id INTEGER, Title TEXT, Old TEXT)", "INSERT INTO House VALUES(1, '两室一厅', 'x')" });
+
+            db.ExecuteTrans(new List<string> { UpdaterInstaller.Instance.MargeTable(connection, "House", "Id,Title", "", "CREATE TABLE House(Id INTEGER, Title TEXT, Price REAL)") });
+            Assert.Equal("两室一厅", db.ExecuteDataTable("select Id, Title, Price from House").Rows[0]["Title"]);
+
+            // No listed column is in the table: it takes the new schema with nothing to carry over.
+            db.ExecuteTrans(new List<string> { UpdaterInstaller.Instance.MargeTable(connection, "House", "Area", "", "CREATE TABLE House(Id INTEGER, Area REAL)") });
+            Assert.Equal(2, db.ExecuteDataTable("select * from House").Columns.Count);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CompressFileReplacesALongerFileAndABadArchiveIsNotTakenAsUnpacked()
+        {
+            string folder = UpdaterFolder.NewTempFolder();
+            string source = Path.Combine(folder, "a.txt"), packed = Path.Combine(folder, "a.gz"), unpacked = Path.Combine(folder, "b.txt");
+            File.WriteAllText(source, "hello");
+            File.WriteAllText(packed, new string('x', 1000));
+            GlobalHelper.CompressFile(source, packed);
+            Assert.True(new FileInfo(packed).Length < 1000);
+            GlobalHelper.DecompressFile(packed, unpacked);
+            Assert.Equal("hello", File.ReadAllText(unpacked));
+            Assert.ThrowsAny<Exception>(() => GlobalHelper.DecompressFile(source, unpacked));
+            Directory.Delete(folder, true);
         }
         #endregion
 

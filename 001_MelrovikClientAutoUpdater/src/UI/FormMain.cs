@@ -61,9 +61,13 @@ namespace Melrovik.Client.AutoUpdater.UI
                 AutoUpdaterManager.InstallStartHandler += new AutoUpdaterInstallStartDelegate(InstallStart);
                 AutoUpdaterManager.InstallProgressHandler += new AutoUpdaterInstallProgressDelegate(InstallProgress);
                 AutoUpdaterManager.SuccessHandler += new AutoUpdaterSuccessDelegate(Success);
-                // A restart builds a fresh sync page and runs the updater again on this same
-                // window.
-                AutoUpdaterManager.RestartHandler += new System.Action(Start);
+                // A restart builds a fresh sync page on this same window; AutoUpdaterManager.ReStart
+                // then runs the updater again.
+                AutoUpdaterManager.RestartHandler += () =>
+                {
+                    _formSync = new FormSync();
+                    InitFormDownload(_formSync.MainPanel);
+                };
                 Start();
             }
             catch (Exception e)

@@ -346,7 +346,10 @@ namespace Melrovik.Client.AutoUpdater.Core.Sync
                     RenameFile(UpgradeSync_Out_FullName, UpgradeSync_In_FullName, 5);
                     this.SyncInfo.Check = UpgradeSyncCheckEnum.CheckIn;
 
-                    this.JumpHandler(this.SyncInfo);
+                    if (this.JumpHandler != null)
+                    {
+                        this.JumpHandler(this.SyncInfo);
+                    }
 
                     this.Stop();
                 }

@@ -158,7 +158,11 @@ namespace Melrovik.Client.AutoUpdater2
             TraceManager.Info("restart:" + _ReStartTimes);
             try
             {
-                _Thread.Abort();
+                // ReStart runs on _Thread itself, which then ends by breaking out of its loop.
+                if (_Thread != Thread.CurrentThread)
+                {
+                    _Thread.Abort();
+                }
             }
             catch
             {
@@ -203,7 +207,7 @@ namespace Melrovik.Client.AutoUpdater2
                     }
                     catch (Exception ex)
                     {
-                        TraceManager.Error(ex, "Do error.");
+                        Fail(ex, "Do error.");
                     }
                     break;
                 }
@@ -212,6 +216,7 @@ namespace Melrovik.Client.AutoUpdater2
                     if (_UpgradeSyncThread.IsErrorExit)
                     {
                         ReStart();
+                        break;
                     }
                 }
                 Thread.Sleep(200);
@@ -292,6 +297,7 @@ namespace Melrovik.Client.AutoUpdater2
         private static void Install1()
         {
             UpdaterConfig config = UpdaterContext.Instance.Config;
+            bool canceled = false;
             if (config.NeedRestart)
             {
                 try
@@ -304,6 +310,7 @@ namespace Melrovik.Client.AutoUpdater2
                             FormKillProcesses form = new FormKillProcesses();
                             if (form.ShowDialog(MainForm) == DialogResult.Cancel)
                             {
+                                canceled = true;
                                 MainForm.Close();
                                 return;
                             }
@@ -315,6 +322,11 @@ namespace Melrovik.Client.AutoUpdater2
                 {
                     TraceManager.Error(ex, "Close Main Form Failed!!!");
                 }
+            }
+            if (canceled)
+            {
+                // The user ended the upgrade: nothing is installed and no success is reported.
+                throw new OperationCanceledException("upgrade canceled.");
             }
         }
 
