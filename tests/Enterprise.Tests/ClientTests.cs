@@ -118,14 +118,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AccountReminderMarksTheDayOnlyWhenNoSiteHasAnAccount()
+        public void AccountReminderIsDueAndMarksTheDayOnlyWhenNoSiteHasAnAccount()
         {
             using (ClientRun run = new ClientRun())
             {
                 run.App.Run(SignInAndCheckAccounts);
+                Assert.True((bool)run.App.GetData("due"));
                 Assert.True(File.Exists(run.Marker()));
 
                 run.App.Run(SignInAndCheckAccounts, "user", "agent", "password", "agent123");
+                Assert.False((bool)run.App.GetData("due"));
                 Assert.False(File.Exists(run.Marker("agent")));
             }
         }
@@ -133,7 +135,7 @@ namespace Enterprise.Tests
         private static void SignInAndCheckAccounts()
         {
             ClientRun.SignIn();
-            LeadManager.IsAlertEditWebstieAccount(true);
+            AppDomain.CurrentDomain.SetData("due", LeadManager.IsAlertEditWebstieAccount(true));
         }
 
         [Fact]

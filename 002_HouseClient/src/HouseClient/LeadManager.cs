@@ -37,9 +37,10 @@ namespace HouseClient
                         }
                     }
 
-                    if (!hasUsers && record)
+                    show = !hasUsers;
+                    if (show && record)
                     {
-                        File.Create(flag);
+                        File.Create(flag).Close();
                     }
                 }
             }
