@@ -315,6 +315,30 @@ namespace Enterprise.Tests
             Put("pictures", pictures);
             Cancel();
         }
+
+        [Fact]
+        public void SetDefaultPictureLinkPostsTheSignInAndKeepsItOutOfTheAddress()
+        {
+            using (ClientRun run = new ClientRun())
+            {
+                Open(run);
+                run.App.Run(SetDefaultPicture);
+                string log = string.Concat(Array.ConvertAll(Directory.GetFiles(Path.Combine(run.App.Root, "fktoo", "log")), File.ReadAllText));
+                Assert.Contains("OpenUrl", log);
+                Assert.DoesNotContain("demo123", log);
+                string page = File.ReadAllText(Path.Combine(run.UserPath(), "sethousepic.html"));
+                Assert.Contains("<form method=\"post\" action=\"" + run.Server.BaseUrl + "user/sethousepic.aspx\">", page);
+                Assert.Contains("name=\"username\" value=\"demo\"", page);
+                Assert.Contains("name=\"password\" value=\"demo123\"", page);
+            }
+        }
+
+        private static void SetDefaultPicture()
+        {
+            SelectTab("房源图片");
+            Press("lbSetHousePic");
+            Cancel();
+        }
         #endregion
 
         private static bool Bright(string file, Rectangle area)

@@ -501,7 +501,12 @@ namespace HouseClient
 
         private void lbSetHousePic_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HouseGlobal.OpenUrl(StringResource.ServerHost + "user/sethousepic.aspx?username=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.UserName) + "&password=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.Password));
+            // 用户名和密码由本地页面以表单提交，不放进地址（浏览器历史和服务器日志会留下地址）
+            string page = System.IO.Path.Combine(CityManager.UserPath, "sethousepic.html");
+            System.IO.File.WriteAllText(page, "<html><head><meta charset=\"utf-8\" /></head><body onload=\"document.forms[0].submit()\"><form method=\"post\" action=\"" + StringResource.ServerHost + "user/sethousepic.aspx\">"
+                + "<input type=\"hidden\" name=\"username\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.UserName) + "\" />"
+                + "<input type=\"hidden\" name=\"password\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.Password) + "\" /></form></body></html>", Encoding.UTF8);
+            HouseGlobal.OpenUrl(page);
         }
         #endregion
 
