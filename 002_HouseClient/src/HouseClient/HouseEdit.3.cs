@@ -374,9 +374,11 @@ namespace HouseClient
             {
                 try
                 {
+                    // The picture is copied, as an image read from a stream needs the stream as long as it lives.
                     using (var ms = new MemoryStream(CurrentData.CustomerData.CustomerTelImgBytes))
+                    using (var source = System.Drawing.Image.FromStream(ms))
                     {
-                        var image = System.Drawing.Image.FromStream(ms);
+                        var image = new System.Drawing.Bitmap(source);
                         this.picBox_FromPageTelUrl.Visible = true;
                         this.picBox_FromPageTelUrl.Image = image;
                     }
