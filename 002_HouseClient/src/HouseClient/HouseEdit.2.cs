@@ -415,6 +415,7 @@ namespace HouseClient
             ImageCapture img = new ImageCapture();
             img.Icon = this.Icon;
             img.ShowDialog();
+            img.Dispose();
         }
 
         void SetTags(string tags, List<TextBox> txts, int maxCount)
@@ -482,9 +483,10 @@ namespace HouseClient
                         lbTags[index].Text = lbTags[index + 1].Text;
                         lbTags[index + 1].Text = string.Empty;
                     }
+                    lbTags[index].Text = string.Empty;
                 }
             }
-            else
+            else if (cb.Checked)
             {
                 foreach (TextBox c in lbTags)
                 {

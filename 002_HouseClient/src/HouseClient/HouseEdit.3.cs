@@ -541,6 +541,10 @@ namespace HouseClient
         /// </summary>
         private void SetPicture(ListView lv, PictureBox pb, TextBox txtImgPath)
         {
+            if (pb.Image != null)
+            {
+                pb.Image.Dispose();
+            }
             if (lv.SelectedItems.Count > 0)
             {
                 HouseImage image = lv.SelectedItems[0].Tag as HouseImage;
@@ -807,6 +811,7 @@ namespace HouseClient
                             newImage.Dispose();
                             houseImage.LocalImage = newFile;
                         }
+                        img.Dispose();
 
                         newSelectImages.Add(houseImage);
                         j++;

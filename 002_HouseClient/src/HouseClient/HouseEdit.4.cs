@@ -271,7 +271,7 @@ namespace HouseClient
             Regex regex = new Regex("^[A-Za-z0-9]+$");
             if (txtHouseCode.Text.Length > 0&&regex.IsMatch(txtHouseCode.Text.Trim()))
             {
-                CurrentData.HouseCode =txtHouseCode.Text;
+                CurrentData.HouseCode =txtHouseCode.Text.Trim();
             }
             else
             {
@@ -680,6 +680,7 @@ namespace HouseClient
                                     image = HouseEditHelper.Rotate((Bitmap)image, c.Rotate);
                                     File.Delete(path);
                                     ImageDeal.SaveQuality(image, path, 90);
+                                    image.Dispose();
 
                                     if (path.StartsWith(CityManager.CurrentPath))
                                     {
@@ -691,6 +692,8 @@ namespace HouseClient
 
                                             File.Delete(img.LocalImage);
                                             ImageDeal.SaveQuality(bit, img.LocalImage, 80);
+                                            bit.Dispose();
+                                            image.Dispose();
                                         }
                                     }
                                 }
@@ -708,6 +711,7 @@ namespace HouseClient
                                     File.Delete(path);
                                     image = HouseEditHelper.Rotate((Bitmap)image, c.Rotate);
                                     ImageDeal.SaveQuality(image, img.LocalImage, 90);
+                                    image.Dispose();
                                 }
                             }
                         }

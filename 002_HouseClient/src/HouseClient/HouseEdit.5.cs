@@ -59,6 +59,10 @@ namespace HouseClient
             {
                 this.txtUseArea.Text = (num - 10).ToString();
             }
+            // 营业税只在面积达到 builderSize 时显示
+            this.txtSellCess.Visible = false;
+            this.txtSellCessUnit.Visible = false;
+            this.lbSellCess.Visible = false;
             if (this.txtbuildArea.FloatValue < 90)
             {
                 this.txtBargainRate1.Text = "1";
@@ -440,7 +444,7 @@ namespace HouseClient
                 }
                 if (this.txtLandCess.Visible)
                 {
-                    builder.AppendLine("土地出让金：" + (txtprice.FloatValue / 100) + "万元");
+                    builder.AppendLine("土地出让金：" + (txtprice.FloatValue * txtLandCess.FloatValue / 100) + "万元");
                 }
                 builder.AppendLine("产权登记费：80，交易服务费：" + sale);
                 builder.Append("\r\n*注：不管产权人和购房人家庭怎样变化（家庭唯一住房是指当前情况下家庭就这一套维一住房）");
@@ -952,6 +956,8 @@ namespace HouseClient
                             Image waterImg = WaterSetting.Instance.DrawImage(sourceImage);
                             System.IO.File.Delete(desPath);
                             ImageDeal.SaveQuality(waterImg, imgInfo.LocalImage, 80);
+                            waterImg.Dispose();
+                            sourceImage.Dispose();
                         }
                     }
                 }

@@ -59,7 +59,11 @@ namespace HouseClient
                 // Store only when no entry exists yet, so an entry already placed for this key is
                 // not overwritten.
                 if (!string.IsNullOrEmpty(txtcommName.Text) && !XiaoquTipDic.ContainsKey(name))
-                    XiaoquTipDic[name] = WeChatImageHelper.XiaoquTip.GetTipText(XiaoquToolTip_xq, XiaoquToolTip_wymc, XiaoquToolTip_comm);
+                {
+                    string tip = WeChatImageHelper.XiaoquTip.GetTipText(XiaoquToolTip_xq, XiaoquToolTip_wymc, XiaoquToolTip_comm);
+                    // The UI thread reads and writes the dictionary too, so the tip is stored there.
+                    Invoke(new MethodInvoker(() => XiaoquTipDic[name] = tip));
+                }
                 GetTipThread = null;
                 if (IsHandleCreated)
                     Invoke(new MethodInvoker(() =>
@@ -67,7 +71,10 @@ namespace HouseClient
                         this.XiaoquTooltip_PictureBox0.BackgroundImage = global::HouseClientHelper.Properties.Resources.info;
                     }));
             }
-            catch { }
+            catch
+            {
+                GetTipThread = null;
+            }
         }
 
 
@@ -373,6 +380,7 @@ namespace HouseClient
             {
                 key.SetValue(EXEName, value);
             }
+            key.Close();
 
             // The setting applies on the next start, so the user is offered to close this form and
             // the main form, found by its title.
@@ -699,10 +707,13 @@ namespace HouseClient
                                     h = (int)(i.Height * j);
                                 }
 
+                                var source = i;
                                 i = ImageDeal.Scale(i, new System.Drawing.Size(w, h));
+                                source.Dispose();
                                 // Overwrites the local file in place at quality 90.
                                 ImageDeal.SaveQuality(i, img.LocalImage, 90);
                             }
+                            i.Dispose();
                         }
                     }
                 }

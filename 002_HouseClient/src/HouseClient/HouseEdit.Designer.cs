@@ -784,6 +784,7 @@ namespace HouseClient
             this.txtLandCess.TabIndex = 19;
             this.txtLandCess.Text = "1";
             this.txtLandCess.Visible = false;
+            this.txtLandCess.TextChanged += new System.EventHandler(this.txtprice_TextChanged);
             // 
             // txtLandCessUnit
             // 

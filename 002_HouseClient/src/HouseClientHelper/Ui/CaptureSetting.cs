@@ -83,6 +83,8 @@ namespace HouseClientHelper.Ui
                 textBox1.Visible = true;
                 radioButton_Chrome.Enabled = false;
                 radioButton_Chrome.Text = "单多多浏览器不可用";
+                // The unavailable browser cannot be the one in use.
+                radioButton_IE.Checked = true;
             }
         }
 
