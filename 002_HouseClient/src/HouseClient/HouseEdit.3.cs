@@ -374,9 +374,11 @@ namespace HouseClient
             {
                 try
                 {
+                    // The picture is copied, as an image read from a stream needs the stream as long as it lives.
                     using (var ms = new MemoryStream(CurrentData.CustomerData.CustomerTelImgBytes))
+                    using (var source = System.Drawing.Image.FromStream(ms))
                     {
-                        var image = System.Drawing.Image.FromStream(ms);
+                        var image = new System.Drawing.Bitmap(source);
                         this.picBox_FromPageTelUrl.Visible = true;
                         this.picBox_FromPageTelUrl.Image = image;
                     }
@@ -539,6 +541,10 @@ namespace HouseClient
         /// </summary>
         private void SetPicture(ListView lv, PictureBox pb, TextBox txtImgPath)
         {
+            if (pb.Image != null)
+            {
+                pb.Image.Dispose();
+            }
             if (lv.SelectedItems.Count > 0)
             {
                 HouseImage image = lv.SelectedItems[0].Tag as HouseImage;
@@ -805,6 +811,7 @@ namespace HouseClient
                             newImage.Dispose();
                             houseImage.LocalImage = newFile;
                         }
+                        img.Dispose();
 
                         newSelectImages.Add(houseImage);
                         j++;

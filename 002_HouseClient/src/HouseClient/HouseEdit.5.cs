@@ -59,6 +59,10 @@ namespace HouseClient
             {
                 this.txtUseArea.Text = (num - 10).ToString();
             }
+            // 营业税只在面积达到 builderSize 时显示
+            this.txtSellCess.Visible = false;
+            this.txtSellCessUnit.Visible = false;
+            this.lbSellCess.Visible = false;
             if (this.txtbuildArea.FloatValue < 90)
             {
                 this.txtBargainRate1.Text = "1";
@@ -440,7 +444,7 @@ namespace HouseClient
                 }
                 if (this.txtLandCess.Visible)
                 {
-                    builder.AppendLine("土地出让金：" + (txtprice.FloatValue / 100) + "万元");
+                    builder.AppendLine("土地出让金：" + (txtprice.FloatValue * txtLandCess.FloatValue / 100) + "万元");
                 }
                 builder.AppendLine("产权登记费：80，交易服务费：" + sale);
                 builder.Append("\r\n*注：不管产权人和购房人家庭怎样变化（家庭唯一住房是指当前情况下家庭就这一套维一住房）");
@@ -501,7 +505,12 @@ namespace HouseClient
 
         private void lbSetHousePic_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HouseGlobal.OpenUrl(StringResource.ServerHost + "user/sethousepic.aspx?username=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.UserName) + "&password=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.Password));
+            // 用户名和密码由本地页面以表单提交，不放进地址（浏览器历史和服务器日志会留下地址）
+            string page = System.IO.Path.Combine(CityManager.UserPath, "sethousepic.html");
+            System.IO.File.WriteAllText(page, "<html><head><meta charset=\"utf-8\" /></head><body onload=\"document.forms[0].submit()\"><form method=\"post\" action=\"" + StringResource.ServerHost + "user/sethousepic.aspx\">"
+                + "<input type=\"hidden\" name=\"username\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.UserName) + "\" />"
+                + "<input type=\"hidden\" name=\"password\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.Password) + "\" /></form></body></html>", Encoding.UTF8);
+            HouseGlobal.OpenUrl(page);
         }
         #endregion
 
@@ -947,6 +956,8 @@ namespace HouseClient
                             Image waterImg = WaterSetting.Instance.DrawImage(sourceImage);
                             System.IO.File.Delete(desPath);
                             ImageDeal.SaveQuality(waterImg, imgInfo.LocalImage, 80);
+                            waterImg.Dispose();
+                            sourceImage.Dispose();
                         }
                     }
                 }
