@@ -374,7 +374,8 @@ namespace HouseClient
             {
                 try
                 {
-                    // The picture is copied, as an image read from a stream needs the stream as long as it lives.
+                    // The picture is copied, as an image read from a stream needs the stream as long
+                    // as it lives.
                     using (var ms = new MemoryStream(CurrentData.CustomerData.CustomerTelImgBytes))
                     using (var source = System.Drawing.Image.FromStream(ms))
                     {
