@@ -323,7 +323,7 @@ namespace Enterprise.Tests
             {
                 Open(run);
                 run.App.Run(SetDefaultPicture);
-                string log = string.Concat(Array.ConvertAll(Directory.GetFiles(Path.Combine(run.App.Root, "fktoo", "log")), File.ReadAllText));
+                string log = run.Log();
                 Assert.Contains("OpenUrl", log);
                 Assert.DoesNotContain("demo123", log);
                 string page = File.ReadAllText(Path.Combine(run.UserPath(), "sethousepic.html"));

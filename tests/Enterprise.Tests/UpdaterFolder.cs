@@ -187,6 +187,14 @@ namespace Enterprise.Tests
             Process = Process.Start(info);
         }
 
+        /// <summary>
+        /// All that the program has logged in fktoo/log.
+        /// </summary>
+        public string Log()
+        {
+            return string.Concat(Array.ConvertAll(Directory.GetFiles(App["fktoo/log"]), File.ReadAllText));
+        }
+
         public void Dispose()
         {
             if (Process != null && !Process.HasExited)

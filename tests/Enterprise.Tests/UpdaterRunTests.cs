@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using Melrovik.Client.AutoUpdater;
 using Melrovik.Client.AutoUpdater.Core.Sync;
 using Xunit;
@@ -46,11 +45,6 @@ namespace Enterprise.Tests
                 process.WaitForExit();
                 return process.Id;
             }
-        }
-
-        public string Log()
-        {
-            return string.Concat(Directory.GetFiles(App["fktoo/log"]).Select(File.ReadAllText));
         }
 
         public string InstalledVersion()
